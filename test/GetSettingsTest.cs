@@ -21,7 +21,7 @@ public sealed class GetSettingsTest : IAppSpecificPaths, ILogger, IDisposable
 
     public string HiddenMenuEnvironmentConfigFile => Path.Combine(folder, "environment.json");
 
-    public void Warning(string message) => warnings.Add(message);
+    void ILogger.Warning(string message) => warnings.Add(message);
 
     public void Dispose() => Directory.Delete(folder, true);
 
@@ -58,9 +58,12 @@ public sealed class GetSettingsTest : IAppSpecificPaths, ILogger, IDisposable
     [InlineData("TextTranslationProRoute")] // one route is relative
     public void FallsBackWithOneWarning(string? relativeRoute)
     {
-        var settings = relativeRoute == null ? null : ValidSettings();
+        Dictionary<string, object>? settings = null;
         if (relativeRoute != null)
-            settings![relativeRoute] = "v2/translate";
+        {
+            settings                = ValidSettings();
+            settings[relativeRoute] = "v2/translate";
+        }
         Select(settings);
 
         Assert.Same(original, Get());
